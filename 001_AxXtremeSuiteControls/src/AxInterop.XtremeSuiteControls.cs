@@ -1,0 +1,25 @@
+namespace AxXtremeSuiteControls {
+    using System.Windows.Forms;
+    using System.Windows.Forms.Design;
+    
+    
+    /// <summary>
+    ///Summary description for _DTabControlEvents_NavigateButtonClickEventHandler.
+    ///</summary>
+    public delegate void _DTabControlEvents_NavigateButtonClickEventHandler(object sender, _DTabControlEvents_NavigateButtonClickEvent e);
+    
+    /// <summary>
+    /// _DTabControlEvents_SelectedChangedEventHandler delegate
+    /// </summary>
+    public delegate void _DTabControlEvents_SelectedChangedEventHandler(object sender, _DTabControlEvents_SelectedChangedEvent e);
+    
+    /// <summary>
+    /// _DTabControlPageEvents_MouseDownEventHandler delegate
+    /// </summary>
+    public delegate void _DTabControlPageEvents_MouseDownEventHandler(object sender, _DTabControlPageEvents_MouseDownEvent e);
+    
+    /// <summary>
+    /// _DTabControlPageEvents_MouseUpEventHandler delegate
+    /// </summary>
+    public delegate void _DTabControlPageEvents_MouseUpEventHandler(object sender, _DTabControlPageEvents_MouseUpEvent e);
+}
