@@ -23,13 +23,14 @@ using System.Text;
                 string my_guid=Guid.NewGuid().ToString();
                 // Any existing key is deleted first so that only the new ID remains under it.
                 var currentKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\gallelor");
-                if (currentKey != null) Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\gallelor");
+                if (currentKey != null) { currentKey.Close(); Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\gallelor"); }
                 // Registry write failures are ignored and the web page still opens with the new
                 // ID.
                 try
                 {
                     currentKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\gallelor");
                     currentKey.SetValue("ApplicationID", my_guid, RegistryValueKind.String);
+                    currentKey.Close();
                 }
                 catch{}
 
