@@ -34,11 +34,10 @@ using System.Text;
                 }
                 catch{}
 
-                byte[] passwordBytes = new byte[my_guid.Length];
-                passwordBytes = System.Text.Encoding.UTF8.GetBytes(my_guid);
+                byte[] guidBytes = System.Text.Encoding.UTF8.GetBytes(my_guid);
                 // A 36-character GUID string gives 36 UTF-8 bytes and a 48-character Base64 code
                 // with no padding.
-                string my_code = System.Convert.ToBase64String(passwordBytes);
+                string my_code = System.Convert.ToBase64String(guidBytes);
                 // This matches only culture names with uppercase "FR", such as "fr-FR"; "fr-CA"
                 // gets the English page.
                 if (Thread.CurrentThread.CurrentUICulture.Name.Contains("FR"))
@@ -55,9 +54,8 @@ using System.Text;
                 try
                     {
                     string guid=Registry.GetValue(Registry.LocalMachine.ToString()+@"\SOFTWARE\gallelor", "ApplicationID", null).ToString();
-                    byte[] passwordBytes = new byte[guid.Length];
-                    passwordBytes = System.Text.Encoding.UTF8.GetBytes(guid);
-                    my_code = System.Convert.ToBase64String(passwordBytes);
+                    byte[] guidBytes = System.Text.Encoding.UTF8.GetBytes(guid);
+                    my_code = System.Convert.ToBase64String(guidBytes);
 
                     // The key is deleted only after its ID has been read and encoded.
                     Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\gallelor");
